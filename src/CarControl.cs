@@ -166,8 +166,8 @@ public class CarControl : MonoBehaviour {
 
         staticVars.maxVel = maxVel;
 
-        // Current track length over the longest; level 1 gives 627 / 49977, about 0.0125. The
-        // float multiply avoids integer division, and *100 and /100 cancel.
+        // Current track length over the one at index 7; after iniciaVars level 1 gives 4620 / 6940,
+        // about 0.67. *100 and /100 cancel.
         factorPista = staticVars.largoPistas[staticVars.currentLevel - 1] * 100f / staticVars.largoPistas[7] / 100f;
 
         // Turn rate slope from maxDobladaNormal near rest to minDobladaNormal at maxVel: (0.4 -

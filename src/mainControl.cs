@@ -137,9 +137,10 @@ public class mainControl : MonoBehaviour {
 		carsCost[5] = 700;
 		
 		
-		// The saved car replaces the one read above. The stored value must lie between 1 and the
-		// number of cars, because it is used minus 1 as an index into carsBG.
-		carSelected = staticVars.carSelected = PlayerPrefs.GetInt("carSelected");
+		// The saved car replaces the one read above; with nothing saved that one stays. The value
+		// must lie between 1 and the number of cars, because it is used minus 1 as an index into carsBG.
+		carSelected = staticVars.carSelected = PlayerPrefs.GetInt("carSelected", staticVars.carSelected);
+		staticVars.coins = PlayerPrefs.GetInt("coins");
 		setCarVisible();
 		
 		MeshRenderer [] mr = carsBG[carSelected-1].GetComponentsInChildren<MeshRenderer>();

@@ -151,7 +151,7 @@ public class stageClear : MonoBehaviour {
 
     }
     void hidebuttons() {
-        if(!(fendeNiaAPI.instance.mustHideInapp())){
+        if(fendeNiaAPI.instance.mustHideInapp()){
 			GameObject[] listButtons = GameObject.FindGameObjectsWithTag("btn_removeAds");
 			foreach(GameObject button in listButtons){
 	    		 if(button.name == "btn_removeAds"){

@@ -8,35 +8,20 @@ using UnityEngine.UI;
 /// Holds game-wide shared state for a single scene session. Every member is static, so values carry
 /// over between scene loads until iniciaVars or inicializaPista overwrite them.
 /// </summary>
-public static class staticVars
+public static partial class staticVars
 {
     //FromGame used to retrieve to info from game when loading from shorcut sceen
     public static bool FromGame = false;
-    public static float velocidadAuto;
-    public static bool cambiarVelocidad;
     public static int velRealMax;
     public static int velMax;
-    public static Vector3 velVector;
     public static string lado;
-    public static float velChoqueBorde;
-    public static int sinGiro;
-	public static bool enDerrape;
-	public static bool enChoque;
 	public static int enChoqueAuto;
-	public static Transform carReal;
-	public static int touchIzq;
-	public static int touchDer;
-	public static int touchFrenoIzq;
-	public static int touchFrenoDer;
     public static Vector3[] pista01p;
     public static GoSpline path;
     public static float distanciaIni;
     public static float distanciaFin;
 	public static bool deneterColiderLimite;
-	public static float porcentajeActual;
-	public static int tipoChoque;
 	public static AudioListener audioGame;
-	public static float maxVel;
 	public static float score;
 	public static float tiempoTotalPista;
 
@@ -62,24 +47,19 @@ public static class staticVars
 	//Array for information of loading scores of players per Level on menu and scoring after race
 	public static int[] scoreLevels;
 	public static int[] starsLevels;
-	public static float deltaTime = 0.0f;
-	public static CarControl carControlClase;
 	public static string tipoShare;
 	private static Dictionary<string, object> parameters;
 	public static int starsAux;
 	public static string gameName = "Rally_Car_Drift_Racing_3D";
 
 	public static CarControl carControl ;
-	public static bool pcVersion = false;
     public static int tipoControlesTotales = 2;    
     public static bool sinSonido = false;
 	
-    public static bool winFlag;
     public static int faseMenu = 1;
     public static GameObject nitro;
     public  static int carSelected = 1;
 
-    public static int currentLevel = 1;
     public static bool showWorldMap = false;
 
     //Array for loading the multiplayer values
@@ -88,9 +68,7 @@ public static class staticVars
 	public static float[] carrilAutos = new float[20];
 	public static float[] speedAutos = new float[20];
 	public static bool[] muerteAutos = new bool[20];
-    public static float[] largoPistas ;
     public static float factorPista ;
-	public static bool enInicio;
 	
 	public static int posCar ;
 
@@ -104,12 +82,9 @@ public static class staticVars
 	
 	public static string[] tipoBoton = {"Splash_title","lantavik_logo","moreGames_Button","Google_Button"};
 	public static string gameNameLink = "rally_car_drift_racing_3d";
-	public static bool autoFrenoEnSeco = false;
 	public static int pasarAuto = 5243;
 	public static int pasarAutoRival = 37127;
 	public static int numAutos = 6;
-	public static bool inicioCarrera = false;
-	public static int persecucionFlag = -1;
 	public static int conduccionVal = 2;
 	public static bool noMasAutos = false;
 	public static bool menuCargado= false;

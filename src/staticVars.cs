@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class staticVars : MonoBehaviour {
+public static partial class staticVars {
 
 	public static CarControl carControlClase;
 
@@ -8,7 +8,7 @@ public class staticVars : MonoBehaviour {
 	/// Track lengths by level. CarControl reads index currentLevel - 1 and divides by the last
 	/// entry, so currentLevel must stay in 1..8 and the last entry must be the longest.
 	/// </summary>
-	public static int[] largoPistas = new int[] {
+	public static float[] largoPistas = new float[] {
 		627, //0
 		1024, //1
 		1995, //2
@@ -67,13 +67,11 @@ public class staticVars : MonoBehaviour {
 	public static bool simHorizontalMov = false;
 
 	public static bool autoFrenoEnSeco = false;
-	public static bool showWorldMap = true;
 
 	public static bool winFlag = false;
 
 	public static int cantSpriteSets = 0;
 
-	public static int conduccionVal = 1;
 	/// <summary>
 	/// -1 before the start pan, 0 while the camera pans to the rival, 1 or 2 once the pan ends;
 	/// steering and camera follow wait until this reaches conduccionVal.
@@ -96,7 +94,7 @@ public class staticVars : MonoBehaviour {
 	public static int touchFrenoIzq = 0;
 	public static int touchFrenoDer = 0;
 
-	void OnGUI () {
+	static void OnGUI () {
 	}
 
 	/// <summary>
