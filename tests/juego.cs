@@ -35,6 +35,7 @@ static class juego {
 		staticVars.currentLevel = 1;
 		staticVars.volume = 1;
 		staticVars.FromGame = false;
+		staticVars.pcVersion = false;
 		salida.GetStringBuilder().Clear();
 		Host.LoadFirstScene(ejemplo.PRIMERA_ESCENA);
 	}
@@ -46,9 +47,10 @@ static class juego {
 		return uno<mainControl>();
 	}
 
-	/// <summary>Through the menu into track 1 with car 1, the countdown over if asked.</summary>
+	/// <summary>Through the menu into track 1 with car 1, once billing has answered; the countdown over if asked.</summary>
 	public static CarControl carrera(bool largada = true) {
 		menu();
+		hasta(() => log.Contains("GOOGLE IAB: service now ready"));
 		click("mainControl main_Play");
 		click("mainControl selectCar_Next");
 		click("mainControl selectPista_next");
@@ -60,6 +62,23 @@ static class juego {
 	}
 
 	public static void espera(float segundos) { ejemplo.espera(segundos); }
+
+	/// <summary>Frames until the condition holds, at most max seconds.</summary>
+	public static void hasta(Func<bool> condicion, float max = 20) {
+		for (float t = 0; t < max && !condicion(); t += ejemplo.CUADRO) {
+			cuadro();
+		}
+		Assert.True(condicion());
+	}
+
+	/// <summary>The car leaves the start line and crosses it again.</summary>
+	public static void cruzaMeta() {
+		Vector3 meta = GameObject.Find("META-Goal").transform.position;
+		staticVars.carReal.position = meta + new Vector3(100, 0, 0);
+		cuadro();
+		staticVars.carReal.position = meta;
+		cuadro();
+	}
 
 	public static void cuadro() { Host.Frame(ejemplo.CUADRO); }
 

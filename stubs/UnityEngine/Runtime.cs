@@ -31,7 +31,8 @@ namespace UnityEngine {
 			if (!abajo && pulsadas.Remove(key)) subidas.Add(key);
 		}
 
-		internal static void Limpia() {
+		internal static void Limpia(bool todas = false) {
+			if (todas) pulsadas.Clear();
 			bajadas.Clear();
 			subidas.Clear();
 		}
