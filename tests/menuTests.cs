@@ -30,7 +30,7 @@ public class menuTests {
 		Assert.Equal(3, staticVars.currentLevel);
 		Assert.Equal("Frostbite Desert", juego.texto("fecha"));
 		Assert.Contains("CHARTBOOST: Show Interstitial False", juego.log);
-		Assert.DoesNotContain("ad shows at GameOver", juego.log);
+		Assert.DoesNotContain("Caching interstitial: Game Over", juego.log);
 	}
 
 	[Fact]

@@ -156,8 +156,8 @@ public class reglasTests {
 
 		juego.espera(5);
 		r[2].porcentaje = 0.9999f;
-		juego.espera(0.2f);
+		juego.cuadro();
 		Assert.Equal(1, r[2].lap);
-		Assert.InRange(r[2].porcentaje, 0, 0.01f);
+		Assert.Equal(0.9999f + r[2].velocidad / 100000 * ejemplo.CUADRO - 1, r[2].porcentaje, 5);
 	}
 }
