@@ -286,7 +286,7 @@ public static class ejemplo {
 
 	static void hud() {
 		Canvas c = canvas("Canvas_HUD");
-		texto("VUELTAS", c, "1/3");
+		texto("VUELTAS", c);
 		texto("TIEMPOTEXT", c, "00'00");
 		texto("VELOCIDAD", c, "000");
 		texto("POSICION", c);
