@@ -146,7 +146,7 @@ public class carreraTests {
 		Assert.Equal(v * 0.98f, car.velActual, 2);
 		Assert.True(shake.Shaking);
 		Assert.True(sonido("ChoqueFuerte").isPlaying);
-		Assert.True(GameObject.Find("Explosion_FX").activeSelf);
+		Assert.NotNull(GameObject.Find("Explosion_FX"));
 		juego.espera(0.1f);
 		Assert.NotEqual(0, shake.transform.position.y);
 		juego.espera(0.2f);

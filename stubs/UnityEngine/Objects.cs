@@ -55,7 +55,6 @@ namespace UnityEngine {
 			transform.gameObject = this;
 		}
 
-		public bool activeSelf { get { return activo; } }
 		public bool activeInHierarchy { get { return activo && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
 		public void SetActive(bool value) {
@@ -134,7 +133,7 @@ namespace UnityEngine {
 			}
 		}
 
-		public Transform root { get { return padre == null ? this : padre.root; } }
+		internal Transform root { get { return padre == null ? this : padre.root; } }
 
 		public Vector3 position {
 			get { return padre == null ? localPosition : padre.TransformPoint(localPosition); }
