@@ -222,6 +222,7 @@ public class siguePath : MonoBehaviour {
 			if(rival && velocidad == 0 && staticVars.persecucionFlag == 2){
 				velocidad = velocidadIni;
 				velReal = velocidad / 100000;
+				staticVars.speedAutos[idAuto] = velocidad;
 			}
 			else if(!enChoque){
 				// inicioCarrera stays true during the countdown, so cars hold position until

@@ -118,6 +118,7 @@ public class reglasTests {
 		r.enabled = false;
 		staticVars.porcentajeAutos[id] = porcentaje;
 		staticVars.carrilAutos[id] = carril;
+		staticVars.speedAutos[id] = 0;
 	}
 
 	[Fact]
@@ -125,6 +126,12 @@ public class reglasTests {
 		juego.carrera();
 		siguePath[] r = rivales();
 		int carril = r[0].carril;
+		float antes = r[0].porcentaje;
+		r[7].porcentaje = antes + 0.001f;
+		staticVars.carrilAutos[7] = r[7].carril = carril;
+		juego.espera(0.5f);
+		Assert.Equal(carril, r[0].carril);
+		Assert.Equal(antes + r[0].velocidad / 100000 * 0.5f, r[0].porcentaje, 4);
 		planta(r[1], 1, r[0].porcentaje + 0.001f, carril);
 		juego.hasta(() => r[0].carril != carril, 1);
 		Assert.Equal(1, System.Math.Abs(r[0].carril - carril));
@@ -136,7 +143,7 @@ public class reglasTests {
 		for (int i = 1; i <= 3; i++) {
 			planta(r[i], i, r[0].porcentaje + 0.001f, carril + i - 2);
 		}
-		float antes = r[0].porcentaje;
+		antes = r[0].porcentaje;
 		juego.espera(1);
 		Assert.Equal(carril, r[0].carril);
 		Assert.True(r[0].porcentaje - antes < r[0].velocidad / 100000 / 10);
