@@ -219,10 +219,12 @@ public static class ejemplo {
 		mainAnim a = pon<mainAnim>(auto);
 		Animation anim = pon<Animation>(auto);
 		anim.length = 6;
+		anim.recorrido = new Vector3(0, 0, 40);
 		anim.Play();
 		a.PS = pon<ParticleSystem>(auto);
 		a.AS = pon<AudioSource>(auto);
 		a.AS.Play();
+		pon<Rigidbody>(auto);
 		pon<Collider>(auto).radius = 2;
 		Collider fin = pon<Collider>(obj("finRecorrido", null, new Vector3(0, 0, 40)));
 		fin.isTrigger = true;
@@ -247,6 +249,7 @@ public static class ejemplo {
 		for (int i = 0; i < 8; i++) {
 			rival(i);
 		}
+		muros();
 		obj("rivalCarLookCenterLast");
 		sonido("Music", null).Play();
 		sonido("CLEARMUSIC", null);
@@ -278,10 +281,38 @@ public static class ejemplo {
 		pon<Collider>(choque).radius = 1.5f;
 		GameObject paso = obj("mataAuto", pivote);
 		pon<mataAuto>(paso);
+		// The pass trigger spans the road, so that a car passing in any lane enters and leaves it.
 		Collider t = pon<Collider>(paso);
 		t.isTrigger = true;
-		t.radius = 3;
+		t.radius = 10;
 		sonido("motor", r).gameObject.tag = "motorEnemigo";
+	}
+
+	/// <summary>
+	/// Walls along both sides of the track's path (inicializaPista built it before the stage loads), a
+	/// sphere every 10 units: their inner faces stand 7 units out, beyond the rivals' outer lanes (4.5)
+	/// and a car's width, and close enough together that a car leaving the road touches one.
+	/// </summary>
+	static void muros() {
+		Vector3[] p = staticVars.pista01p;
+		float largo = 0;
+		for (int i = 1; i < p.Length; i++) {
+			largo += Vector3.Distance(p[i - 1], p[i]);
+		}
+		int n = (int)(largo / 10);
+		for (int i = 0; i < n; i++) {
+			Vector3 aqui = staticVars.path.getPointOnPath((float)i / n), luego = staticVars.path.getPointOnPath((float)(i + 1) / n);
+			Vector3 derecha = new Vector3(luego.z - aqui.z, 0, aqui.x - luego.x);
+			derecha = derecha * (12 / derecha.magnitude);
+			muro("bordeDer", aqui + derecha);
+			muro("bordeIzq", aqui - derecha);
+		}
+	}
+
+	static void muro(string lado, Vector3 lugar) {
+		GameObject go = obj(lado, null, lugar);
+		go.tag = lado;
+		go.AddComponent<Collider>().radius = 5;
 	}
 
 	static void hud() {
@@ -322,12 +353,16 @@ public static class ejemplo {
 
 	static GameObject auto(int n) {
 		GameObject raiz = obj("car" + n);
+		// CarControl drives along its object's z axis, and the level's start heading is the root's: the
+		// track's direction plus 90.
 		GameObject car = obj("auto", raiz);
+		car.transform.localRotation = Quaternion.Euler(0, -90, 0);
 		CarControl c = pon<CarControl>(car);
 		pon<Rigidbody>(car);
 		pon<ConstantForce>(car);
 		pon<Collider>(car).radius = 1.5f;
 		pon<coliderBorde>(car);
+		pon<carretera>(car);
 		GameObject techo = obj("techo", car);
 		techo.tag = "coliderAutoTop";
 		pon<Collider>(techo).radius = 1;
@@ -347,6 +382,8 @@ public static class ejemplo {
 		pon<ShakeCamera>(c.cameraAmbiente);
 		c.lejaniaCamera = obj("Camara Lejania", c.cameraAmbiente, new Vector3(0, 3, -8));
 		pon<Camera>(c.lejaniaCamera);
+		// The camera looks the way the car drives.
+		c.cameraAmbiente.transform.localRotation = car.transform.localRotation;
 
 		GameObject sonidos = obj("CarSounds", raiz);
 		pon<CarSoundManager>(sonidos).carControl = c;
@@ -358,5 +395,24 @@ public static class ejemplo {
 		sonido("Skid_02", sonidos, 0.2f);
 		sonido("Skid_Loop", sonidos, 0.2f);
 		return raiz;
+	}
+}
+
+/// <summary>The road under the car: its height is that of the track's path nearest the car, in three dimensions.</summary>
+public class carretera : MonoBehaviour {
+
+	void LateUpdate() {
+		Vector3[] p = staticVars.pista01p;
+		Vector3 aqui = transform.position, cerca = aqui;
+		float minimo = float.MaxValue;
+		for (int i = 1; i < p.Length; i++) {
+			Vector3 tramo = p[i] - p[i - 1];
+			Vector3 q = p[i - 1] + tramo * Mathf.Clamp01(Vector3.Dot(aqui - p[i - 1], tramo) / Vector3.Dot(tramo, tramo));
+			if (Vector3.Distance(aqui, q) < minimo) {
+				minimo = Vector3.Distance(aqui, q);
+				cerca = q;
+			}
+		}
+		transform.position = new Vector3(aqui.x, cerca.y, aqui.z);
 	}
 }

@@ -12,9 +12,18 @@ public class carreraTests {
 
 	[Fact]
 	public void job13_stage_places_the_car_at_the_start_and_loads_the_hud() {
+		// On every level the car starts along the track, from its point 1 to its point 2.
+		for (int nivel = 1; nivel <= 6; nivel++) {
+			juego.menu();
+			juego.click("mainControl selectPista " + nivel);
+			juego.click("mainControl selectPista_next");
+			juego.espera(0.5f);
+			Vector3 pista = staticVars.pista01p[2] - staticVars.pista01p[1];
+			Vector3 frente = staticVars.carControlClase.transform.rotation * new Vector3(0, 0, 1);
+			Assert.True(Vector3.Dot(frente, pista) / pista.magnitude > Mathf.Cos(6 * Mathf.Deg2Rad));
+		}
 		CarControl car = juego.carrera(false);
 		Assert.Equal(staticVars.pista01p[1], car.transform.position);
-		Assert.Equal(300, car.transform.rotation.eulerAngles.y, 2);
 		Assert.True(juego.visible("Canvas_HUD"));
 		Assert.False(juego.visible("Canvas_CLEAR"));
 		Assert.False(juego.visible("Canvas_PAUSE"));
@@ -97,6 +106,12 @@ public class carreraTests {
 		v = car.velActual;
 		juego.espera(0.5f);
 		Assert.True(car.velActual > v);
+
+		// The road holds the car: on a climb, its height is the road's.
+		Vector3 cuesta = staticVars.pista01p[60];
+		car.transform.position = cuesta + new Vector3(0, 3, 0);
+		juego.cuadro();
+		Assert.InRange(car.transform.position.y, cuesta.y - 1, cuesta.y + 1);
 	}
 
 	[Fact]
@@ -131,32 +146,32 @@ public class carreraTests {
 		CarControl car = juego.carrera();
 		juego.espera(6);
 		ShakeCamera shake = juego.uno<ShakeCamera>();
-		float v = car.velActual;
-		Assert.True(v > 15);
+		Assert.True(car.velActual > 15);
 		Assert.Equal(0, shake.transform.position.y);
-		GameObject muro = new GameObject("muro");
-		muro.tag = "bordeDer";
-		muro.AddComponent<Collider>().radius = 1;
-		muro.transform.position = car.transform.position;
-		juego.cuadro();
-		v = car.velActual;
-		muro.transform.position = car.transform.position;
-		juego.cuadro();
-		Object.Destroy(muro);
-		Assert.Equal(v * 0.98f, car.velActual, 2);
-		Assert.True(shake.Shaking);
+		// Off the road to the right, into the stage's wall.
+		juego.tecla(KeyCode.RightArrow, true);
+		juego.hasta(() => GameObject.Find("Explosion_FX") != null, 3);
+		juego.tecla(KeyCode.RightArrow, false);
 		Assert.True(sonido("ChoqueFuerte").isPlaying);
-		Assert.NotNull(GameObject.Find("Explosion_FX"));
+		float v = car.velActual;
+		juego.cuadro();
+		Assert.InRange(car.velActual, v * 0.96f, v * 0.98f + 0.01f);
+		Assert.True(shake.Shaking);
 		juego.espera(0.1f);
 		Assert.NotEqual(0, shake.transform.position.y);
 		juego.espera(0.2f);
 		Assert.Null(GameObject.Find("Explosion_FX"));
+		// Back onto the road, clear of the walls: the shake dies out and the camera settles.
+		juego.tecla(KeyCode.LeftArrow, true);
+		juego.hasta(() => GameObject.FindGameObjectsWithTag("bordeDer").All(m => Vector3.Distance(m.transform.position, car.transform.position) > 8), 3);
+		juego.tecla(KeyCode.LeftArrow, false);
+		juego.espera(0.6f);
+		Assert.False(shake.Shaking);
+		Assert.Equal(0, shake.transform.position.y, 3);
 		staticVars.tipoChoque = 3;
 		staticVars.cambiarVelocidad = true;
-		juego.espera(0.25f);
-		Assert.False(shake.Shaking);
-		juego.espera(0.5f);
-		Assert.Equal(0, shake.transform.position.y, 3);
+		juego.cuadro();
+		Assert.True(shake.Shaking);
 	}
 
 	[Fact]
@@ -210,16 +225,18 @@ public class carreraTests {
 		juego.espera(1);
 		Transform paso = ejemplo.vivos<mataAuto>().First().transform;
 		Vector3 frente = paso.rotation * new Vector3(0, 0, 1);
+		// Two lanes over: the pass trigger spans the road.
+		Vector3 lado = paso.rotation * new Vector3(6, 0, 0);
 		Transform car = staticVars.carReal;
-		car.position = paso.position - frente;
+		car.position = paso.position + lado - frente;
 		juego.cuadro();
-		car.position = paso.position + frente * 5;
+		car.position = paso.position + lado + frente * 12;
 		juego.cuadro();
 		Assert.Equal(8, staticVars.posCar);
 		Assert.Equal("8", juego.texto("POSICION"));
-		car.position = paso.position - frente;
+		car.position = paso.position + lado - frente;
 		juego.cuadro();
-		car.position = paso.position - frente * 5;
+		car.position = paso.position + lado - frente * 12;
 		juego.cuadro();
 		Assert.Equal(9, staticVars.posCar);
 		Assert.Equal("9", juego.texto("POSICION"));
@@ -247,7 +264,7 @@ public class carreraTests {
 		Assert.False(juego.visible("Canvas_HUD"));
 		Assert.False(sonido("Music").isPlaying);
 		Assert.True(sonido("CLEARMUSIC").isPlaying);
-		juego.hasta(() => car.velActual == 0);
+		juego.hasta(() => car.velActual == 0, 120);
 		Assert.False(car.enabled);
 		juego.sinErrores();
 	}

@@ -152,20 +152,20 @@ public class menuTests {
 		mainControl m = juego.menu();
 		mainAnim a = m.scriptAnim;
 		Animation anim = a.GetComponent<Animation>();
+		// The run ends in the fade trigger.
 		while (anim.isPlaying) {
 			juego.cuadro();
 		}
 		juego.cuadro();
 		Assert.False(a.PS.enableEmission);
-		a.AS.volume = 0.5f;
+		Assert.InRange(a.AS.volume, 0.01f, 0.9f);
 		juego.espera(3.9f / 0.7f);
 		Assert.False(anim.isPlaying);
 		juego.espera(0.2f / 0.7f);
 		Assert.True(anim.isPlaying);
 		Assert.True(a.PS.enableEmission);
 		Assert.Equal(1, a.AS.volume);
-		a.transform.position = GameObject.Find("finRecorrido").transform.position;
-		juego.espera(0.5f);
+		juego.hasta(() => !anim.isPlaying);
 		Assert.InRange(a.AS.volume, 0.01f, 0.9f);
 	}
 

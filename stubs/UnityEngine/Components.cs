@@ -35,13 +35,25 @@ namespace UnityEngine {
 		public bool enableEmission = true;
 	}
 
-	public class Animation : Behaviour {
+	/// <summary>A MonoBehaviour here (a Behaviour in Unity), so that the frame loop moves its object.</summary>
+	public class Animation : MonoBehaviour {
 		/// <summary>Not Unity's: the clip's length in seconds.</summary>
 		public float length = 1;
+		/// <summary>Not Unity's: how far the clip moves its object, from where the first Play found it, as a clip's keys do.</summary>
+		public Vector3 recorrido;
 		float inicio = float.MinValue;
+		Vector3? desde;
+		bool moviendo;
 
 		public bool isPlaying { get { return Time.time - inicio < length; } }
-		public void Play() { inicio = Time.time; }
+		public void Play() { inicio = Time.time; desde = desde ?? transform.localPosition; moviendo = true; }
+
+		void Update() {
+			if (!moviendo) return;
+			float f = Mathf.Clamp01((Time.time - inicio) / length);
+			transform.localPosition = desde.Value + recorrido * f;
+			moviendo = f < 1;
+		}
 	}
 
 	/// <summary>Draws nothing.</summary>
