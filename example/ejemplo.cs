@@ -300,12 +300,14 @@ public static class ejemplo {
 			largo += Vector3.Distance(p[i - 1], p[i]);
 		}
 		int n = (int)(largo / 10);
+		Vector3 aqui = staticVars.path.getPointOnPath(0);
 		for (int i = 0; i < n; i++) {
-			Vector3 aqui = staticVars.path.getPointOnPath((float)i / n), luego = staticVars.path.getPointOnPath((float)(i + 1) / n);
+			Vector3 luego = staticVars.path.getPointOnPath((float)(i + 1) / n);
 			Vector3 derecha = new Vector3(luego.z - aqui.z, 0, aqui.x - luego.x);
 			derecha = derecha * (12 / derecha.magnitude);
 			muro("bordeDer", aqui + derecha);
 			muro("bordeIzq", aqui - derecha);
+			aqui = luego;
 		}
 	}
 
@@ -408,8 +410,9 @@ public class carretera : MonoBehaviour {
 		for (int i = 1; i < p.Length; i++) {
 			Vector3 tramo = p[i] - p[i - 1];
 			Vector3 q = p[i - 1] + tramo * Mathf.Clamp01(Vector3.Dot(aqui - p[i - 1], tramo) / Vector3.Dot(tramo, tramo));
-			if (Vector3.Distance(aqui, q) < minimo) {
-				minimo = Vector3.Distance(aqui, q);
+			float d = Vector3.Distance(aqui, q);
+			if (d < minimo) {
+				minimo = d;
 				cerca = q;
 			}
 		}
