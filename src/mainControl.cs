@@ -51,6 +51,9 @@ public class mainControl : MonoBehaviour {
 	
 	public Camera cameraSelectCar;
 	
+	// The get-coins buttons that OnEnable looked up; a tag lookup finds none once they are hidden.
+	GameObject[] botonesGetCoins = new GameObject[0];
+	
 	void Awake(){
 		// Sets "ingame" to 0 so the saved flag reads as being in the menu.
 		PlayerPrefs.SetInt ("ingame", 0);
@@ -486,7 +489,7 @@ public class mainControl : MonoBehaviour {
 		//visib video boton
 		if(!fendeNiaAPI.instance.hasVideo())
 		{
-			GameObject[] gos = GameObject.FindGameObjectsWithTag("btn_get_coins");
+			GameObject[] gos = botonesGetCoins = GameObject.FindGameObjectsWithTag("btn_get_coins");
 			foreach(GameObject g in gos)
 			{
 				if(g.name == "btn_get_coins")
@@ -535,7 +538,7 @@ public class mainControl : MonoBehaviour {
 	{
 		fendeNiaAPI.instance.log("adPlayableEvent: ");
 
-			GameObject[] gos = GameObject.FindGameObjectsWithTag("foo");
+			GameObject[] gos = botonesGetCoins;
 			foreach(GameObject g in gos)
 			{
 				if(g.name == "btn_get_coins")

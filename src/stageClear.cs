@@ -8,6 +8,8 @@ public class stageClear : MonoBehaviour {
 	public Text coinsZenteno;
 	public Text coinsLevel;
 	public Text PosLevel;
+	// The get-coins buttons that OnEnable looked up; a tag lookup finds none once they are hidden.
+	GameObject[] botonesGetCoins = new GameObject[0];
 
 	// Use this for initialization
 	void Start () {
@@ -130,7 +132,7 @@ public class stageClear : MonoBehaviour {
 
 	void OnEnable() {
 		if(!fendeNiaAPI.instance.hasVideo()){
-			GameObject[] listButtons = GameObject.FindGameObjectsWithTag("btn_get_coins");
+			GameObject[] listButtons = botonesGetCoins = GameObject.FindGameObjectsWithTag("btn_get_coins");
 			foreach(GameObject button in listButtons) {
 	    		 if(button.name == "btn_get_coins"){
 					button.SetActive(false);
@@ -162,8 +164,8 @@ public class stageClear : MonoBehaviour {
 	}
 	void adPlayableEvent() {
         fendeNiaAPI.instance.log("adPlayableEvent: ");
-		// The lookup uses the tag "foo" and then filters by the name btn_get_coins.
-		GameObject[] listButtons = GameObject.FindGameObjectsWithTag("foo");
+		// Shows again the buttons named btn_get_coins that OnEnable found and hid.
+		GameObject[] listButtons = botonesGetCoins;
 		foreach(GameObject button in listButtons) {
     		 if(button.name == "btn_get_coins"){
 				button.SetActive(true);

@@ -292,6 +292,9 @@ public class carreraTests {
 		Assert.False(juego.visible("Canvas_CLEAR"));
 		Assert.Equal(9, staticVars.posCar);
 		Assert.True(staticVars.inicioCarrera);
+		// The video watched above is cached again only after the reload: the hidden button shows then.
+		Assert.Null(GameObject.Find("btn_get_coins"));
+		juego.hasta(() => GameObject.Find("btn_get_coins") != null, 5);
 
 		juego.click("stageClear Siguiente");
 		juego.espera(0.4f);

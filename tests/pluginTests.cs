@@ -15,6 +15,8 @@ public class pluginTests {
 		juego.menu();
 		juego.hasta(() => juego.log.Contains("on  Rewarded Video cached: Default"));
 		Assert.Contains("adPlayableEvent", juego.log);
+		// Hidden as the menu opened with no video yet, the get-coins button shows once one is cached.
+		Assert.NotNull(GameObject.Find("btn_get_coins"));
 		Assert.Equal(1, veces("the interstitial ad shows at Startup"));
 		Assert.Contains("ANALYTICS: Tracking Event: ADS cross_promotion_chartboost", juego.log);
 
