@@ -282,6 +282,9 @@ public class CarControl : MonoBehaviour {
         staticVars.touchFrenoDer = 0;
         staticVars.touchFrenoIzq = 0;
         
+        // Only a held brake has a pitch to hand back.
+        if(!frenado)
+            return;
         frenada = 1f;
         LevantadaActual -= anguloLevantadaAcelerar;
         restAngle = false;
@@ -351,6 +354,10 @@ public class CarControl : MonoBehaviour {
                         staticVars.tipoChoque = 7; //para el choque contra la Grass y escape de velocidad
                     break;
                 }
+            }
+            else if(staticVars.tipoChoque == 6) {
+                // A shake already running is kept, but grass still turns into type 7.
+                staticVars.tipoChoque = 7;
             }
             
             velActual = staticVars.velocidadAuto;
@@ -656,9 +663,9 @@ public class CarControl : MonoBehaviour {
                 transform.Rotate(0, velActualTemp * staticVars.deltaTime, 0);
             }
             else {
-                // At the full right lean of 129 degrees the multiplier is 1 + 2.5 * 39 / 128,
-                // about 1.76.
-                float multiY = 1f + (multiDerrape * ((car.transform.localRotation.eulerAngles.y - 90f) / 128f));
+                // At the full right lean of 129 degrees the multiplier is 1 + 2.5 * 39 / 52, about
+                // 2.9, as on the left.
+                float multiY = 1f + (multiDerrape * ((car.transform.localRotation.eulerAngles.y - 90f) / 52f));
                 transform.Rotate(0, velActualTemp * multiY * staticVars.deltaTime, 0);
             }
         }

@@ -96,15 +96,14 @@ public class CarSoundManager : MonoBehaviour {
 	}
 
 	public void StopEngine() {
-		if(mainEngine.isPlaying) {
-			// Dictionary.Add throws on a key already queued, so a source must not be stopped again
-			// before its fade ends.
+		// A source already fading keeps its fade, and the volume it is restored to after Stop.
+		if(mainEngine.isPlaying && !toStop.ContainsKey(mainEngine)) {
 			toStop.Add(mainEngine, mainEngine.volume);
 		}
 	}
 
 	public bool PlayCrash() {
-		int index = (int)(Random.value * (crashes.Count - 1));
+		int index = Random.Range(0, crashes.Count);
 		if(!crashes[index].isPlaying) {
 			crashes[index].Play();
 			return true;
@@ -114,7 +113,7 @@ public class CarSoundManager : MonoBehaviour {
 
 	public void StopCrash() {
 		foreach(AudioSource a  in crashes) {
-			if(a.isPlaying) {
+			if(a.isPlaying && !toStop.ContainsKey(a)) {
 				toStop.Add(a, a.volume);
 			}
 		}

@@ -351,7 +351,8 @@ public class siguePath : MonoBehaviour {
 			_tweenCambio.destroy();
 		}
 		_tweenCambio = Go.to(carroseriaPivote.transform, tiempoCamb, new GoTweenConfig().localPosition(posCarril).setEaseType(GoEaseType.Linear));
-		enCambioCarril = false;
+		// The change lasts until the move ends, so the car does not change lane again on the way.
+		_tweenCambio.setOnCompleteHandler(c => finCambioCarril());
 
 	}
 

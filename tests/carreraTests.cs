@@ -152,7 +152,8 @@ public class carreraTests {
 		juego.tecla(KeyCode.RightArrow, true);
 		juego.hasta(() => GameObject.Find("Explosion_FX") != null, 3);
 		juego.tecla(KeyCode.RightArrow, false);
-		Assert.True(sonido("ChoqueFuerte").isPlaying);
+		// One of the two crash sounds, taken at random.
+		Assert.True(sonido("ChoqueFuerte").isPlaying || sonido("ChoqueSuave").isPlaying);
 		float v = car.velActual;
 		juego.cuadro();
 		Assert.InRange(car.velActual, v * 0.96f, v * 0.98f + 0.01f);

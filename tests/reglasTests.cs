@@ -67,6 +67,11 @@ public class reglasTests {
 		Assert.Equal(100, car.velActual);
 
 		otro.transform.position = new Vector3(0, 0, -1000);
+		// Grass while the camera still shakes from that crash: the type turns to 7 all the same.
+		staticVars.tipoChoque = 6;
+		staticVars.cambiarVelocidad = true;
+		juego.cuadro();
+		Assert.Equal(7, staticVars.tipoChoque);
 		juego.espera(0.6f);
 		staticVars.tipoChoque = 6;
 		staticVars.velocidadAuto = 12;
