@@ -90,8 +90,7 @@ public class AddCarToStage : MonoBehaviour {
 			}
 		}
 		
-		CarControl carControl;
-		carControl = go.GetComponentInChildren<CarControl>();
+		CarControl carControl = go.GetComponentInChildren<CarControl>();
 		staticVars.carControl = carControl;
 		
 		

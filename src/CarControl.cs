@@ -139,7 +139,6 @@ public class CarControl : MonoBehaviour {
             staticVars.porcentajeActual += (0.000015f / factorPista) * staticVars.deltaTime * 60f / 1.3f; 
             staticVars.velVector.x = 0;
             staticVars.velVector.y = 0;
-            staticVars.velVector.y = 0;
             enChoqueBorde = false;
             staticVars.enChoque = false;
         }
@@ -167,8 +166,8 @@ public class CarControl : MonoBehaviour {
         staticVars.maxVel = maxVel;
 
         // Current track length over the one at index 7; after iniciaVars level 1 gives 4620 / 6940,
-        // about 0.67. *100 and /100 cancel.
-        factorPista = staticVars.largoPistas[staticVars.currentLevel - 1] * 100f / staticVars.largoPistas[7] / 100f;
+        // about 0.67.
+        factorPista = staticVars.largoPistas[staticVars.currentLevel - 1] / staticVars.largoPistas[7];
 
         // Turn rate slope from maxDobladaNormal near rest to minDobladaNormal at maxVel: (0.4 -
         // 1.2) / (90 - 0.05), about -0.0089. It uses the inspector aceleration, so it must run
@@ -476,7 +475,7 @@ public class CarControl : MonoBehaviour {
         }
 
 	   // Forward speed is velActual / 1.3 units per second.
-	   transform.Translate(0, 0f, (velActual / 1.0f) * staticVars.deltaTime / 1.3f);
+	   transform.Translate(0, 0f, velActual * staticVars.deltaTime / 1.3f);
 
         if (staticVars.enInicio == true || staticVars.persecucionFlag >= staticVars.conduccionVal) {
             // Camera follows position with a 0.6 lerp per frame once the start pan ends.
@@ -639,7 +638,7 @@ public class CarControl : MonoBehaviour {
             else {
                 // At the full left lean of 51 degrees the multiplier is 1 + 2.5 * 39 / 52, about
                 // 2.9.
-                float multiY = 1f + (multiDerrape * ((90f - (car.transform.localRotation.eulerAngles.y - 0f)) / 52f)); //es 52 porque between 90 y 38
+                float multiY = 1f + (multiDerrape * ((90f - car.transform.localRotation.eulerAngles.y) / 52f)); //es 52 porque between 90 y 38
                 transform.Rotate(0, -velActualTemp * multiY * staticVars.deltaTime, 0);
             }
         }

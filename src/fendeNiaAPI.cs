@@ -199,9 +199,7 @@ public class fendeNiaAPI : MonoBehaviour {
     }
     
     public bool hasVideo (){
-       bool found = Chartboost.hasRewardedVideo(CBLocation.Default);
-
-        return found;
+        return Chartboost.hasRewardedVideo(CBLocation.Default);
     }
     
 	//CACHE DEFAULT LOCATION

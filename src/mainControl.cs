@@ -538,8 +538,7 @@ public class mainControl : MonoBehaviour {
 	{
 		fendeNiaAPI.instance.log("adPlayableEvent: ");
 
-			GameObject[] gos = botonesGetCoins;
-			foreach(GameObject g in gos)
+			foreach(GameObject g in botonesGetCoins)
 			{
 				if(g.name == "btn_get_coins")
 				{

@@ -54,8 +54,8 @@ public class meta : MonoBehaviour {
 			// The text is rebuilt only when the whole second changes; 125 seconds shows "02'05".
 			if(rndTime != Mathf.Floor(Time)){
 				rndTime = Mathf.Floor(Time);
-				float min = (int)((float)rndTime / 60f);
-				float seg = (float)rndTime % 60f;
+				float min = (int)(rndTime / 60f);
+				float seg = rndTime % 60f;
 				
 				timeText.text = "";
 				if(min < 10)

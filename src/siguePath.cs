@@ -51,10 +51,10 @@ public class siguePath : MonoBehaviour {
 
 	void Start () {
 
-		// factorPista is this track's length relative to the track at index 7 of largoPistas; the
-		// * 100 / 100 cancels out. A track half as long gives 0.5, so distances and speeds
-		// expressed as path fractions below double.
-		factorPista = staticVars.largoPistas[staticVars.currentLevel-1]*100/staticVars.largoPistas[7]/100;
+		// factorPista is this track's length relative to the track at index 7 of largoPistas. A
+		// track half as long gives 0.5, so distances and speeds expressed as path fractions below
+		// double.
+		factorPista = staticVars.largoPistas[staticVars.currentLevel-1]/staticVars.largoPistas[7];
 		aparicion = aparicion / factorPista;
 		avanzeChoque = avanzeChoque / factorPista;
 		staticVars.porcentajeActual = 0;
@@ -98,7 +98,7 @@ public class siguePath : MonoBehaviour {
 		carriles[3] = -4.5f;
 		// Random.Range with int arguments excludes the upper bound, so carril is 0 to 3, a valid
 		// index into carriles.
-		carril = (int)Mathf.Floor(Random.Range(0,4));
+		carril = Random.Range(0,4);
 		carroseriaPivote.localPosition = new Vector3(carriles[carril],carroseriaPivote.localPosition.y, carroseriaPivote.localPosition.z);
         muerto = false;
         staticVars.muerteAutos[idAuto] = muerto;
@@ -245,7 +245,7 @@ public class siguePath : MonoBehaviour {
 				int autoCerca = BuscaAutoAdelante();
 				if(autoCerca != -1){
 					
-					int num = (int)Mathf.Floor(Random.Range(0,2));
+					int num = Random.Range(0,2);
 					int nuevoCarril = -1;
 					string tipoLado = string.Empty;
 					

@@ -165,8 +165,7 @@ public class stageClear : MonoBehaviour {
 	void adPlayableEvent() {
         fendeNiaAPI.instance.log("adPlayableEvent: ");
 		// Shows again the buttons named btn_get_coins that OnEnable found and hid.
-		GameObject[] listButtons = botonesGetCoins;
-		foreach(GameObject button in listButtons) {
+		foreach(GameObject button in botonesGetCoins) {
     		 if(button.name == "btn_get_coins"){
 				button.SetActive(true);
 			}
