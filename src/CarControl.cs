@@ -627,19 +627,19 @@ public class CarControl : MonoBehaviour {
         // The turn rate is in degrees per second: near rest about 1.2 * 60 = 72, at maxVel 0.4 *
         // 60 = 24. When sinGiro blocks this side, a push the other way is queued instead.
         if (staticVars.sinGiro == 0) {
-            float velActualTemp = 0f;
+            float velGiro = 0f;
             if (velActual > aceleration) {
-                velActualTemp = (pendienteDoblada * (velActual - aceleration) + maxDobladaNormal) * 60;
+                velGiro = (pendienteDoblada * (velActual - aceleration) + maxDobladaNormal) * 60;
             }
 
             if (enDerrape == false) {
-                transform.Rotate(0, -velActualTemp * staticVars.deltaTime, 0);
+                transform.Rotate(0, -velGiro * staticVars.deltaTime, 0);
             }
             else {
                 // At the full left lean of 51 degrees the multiplier is 1 + 2.5 * 39 / 52, about
                 // 2.9.
                 float multiY = 1f + (multiDerrape * ((90f - car.transform.localRotation.eulerAngles.y) / 52f)); //es 52 porque between 90 y 38
-                transform.Rotate(0, -velActualTemp * multiY * staticVars.deltaTime, 0);
+                transform.Rotate(0, -velGiro * multiY * staticVars.deltaTime, 0);
             }
         }
         else if (staticVars.sinGiro == 2) { //izquierda
@@ -653,19 +653,19 @@ public class CarControl : MonoBehaviour {
         }
 
         if (staticVars.sinGiro == 0) {
-            float velActualTemp = 0f;
+            float velGiro = 0f;
             if (velActual > aceleration) {
-                velActualTemp = (pendienteDoblada * (velActual - aceleration) + maxDobladaNormal) * 60;
+                velGiro = (pendienteDoblada * (velActual - aceleration) + maxDobladaNormal) * 60;
             }
 
             if (enDerrape == false) {
-                transform.Rotate(0, velActualTemp * staticVars.deltaTime, 0);
+                transform.Rotate(0, velGiro * staticVars.deltaTime, 0);
             }
             else {
                 // At the full right lean of 129 degrees the multiplier is 1 + 2.5 * 39 / 52, about
                 // 2.9, as on the left.
                 float multiY = 1f + (multiDerrape * ((car.transform.localRotation.eulerAngles.y - 90f) / 52f));
-                transform.Rotate(0, velActualTemp * multiY * staticVars.deltaTime, 0);
+                transform.Rotate(0, velGiro * multiY * staticVars.deltaTime, 0);
             }
         }
         else if (staticVars.sinGiro == 1) { //derecha
@@ -680,16 +680,16 @@ public class CarControl : MonoBehaviour {
         
         // Camera distance is linear in body yaw. Values past the start are mirrored, so a lean
         // either way pulls in; 35 degrees gives 0.7.
-        float temp = pendienteLejaniaCamara * (car.transform.localRotation.eulerAngles.y - angleCarInicial) + lejaniaCameraInicial;
+        float lejania = pendienteLejaniaCamara * (car.transform.localRotation.eulerAngles.y - angleCarInicial) + lejaniaCameraInicial;
 
-        if (temp > lejaniaCameraInicial) {
-            temp = lejaniaCameraInicial * 2f - temp;
+        if (lejania > lejaniaCameraInicial) {
+            lejania = lejaniaCameraInicial * 2f - lejania;
         }
         
         lejaniaCamera.transform.localPosition = new Vector3(
             lejaniaCamera.transform.localPosition.x,
             lejaniaCamera.transform.localPosition.y,
-            temp
+            lejania
         );
 
         if (staticVars.inicioCarrera == false)

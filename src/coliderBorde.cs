@@ -20,8 +20,8 @@ public class coliderBorde : MonoBehaviour {
         soundManager = GameObject.Find("CarSounds").GetComponent<CarSoundManager>();
     }
 	
-	void OnCollisionStay (Collision collider) {
-        if (collider.collider.tag == "bordeDer" || collider.collider.tag == "bordeIzq")
+	void OnCollisionStay (Collision collision) {
+        if (collision.collider.tag == "bordeDer" || collision.collider.tag == "bordeIzq")
         {
             if (staticVars.velocidadAuto > 15)
             {
@@ -33,9 +33,9 @@ public class coliderBorde : MonoBehaviour {
             }
             
         }
-        else if (collider.collider.tag == "coliderBot")
+        else if (collision.collider.tag == "coliderBot")
         {
-            Vector3 localTarget = transform.InverseTransformPoint(collider.transform.position);
+            Vector3 localTarget = transform.InverseTransformPoint(collision.transform.position);
 
             bool enfrente = false;
             // A positive local z means the rival is ahead of this car. The 0.2 margin counts
@@ -66,29 +66,29 @@ public class coliderBorde : MonoBehaviour {
             }
         }
 
-        if (collider.collider.tag == "bordeDer" || collider.collider.tag == "bordeIzq" || collider.collider.tag == "coliderBot")
+        if (collision.collider.tag == "bordeDer" || collision.collider.tag == "bordeIzq" || collision.collider.tag == "coliderBot")
         {
             // Sparks appear only when the sound manager reports that it played a crash sound.
             if (soundManager.PlayCrash())
             { 
                 particleCrash.SetActive(true);
 
-                ContactPoint contact = collider.contacts[0];
+                ContactPoint contact = collision.contacts[0];
                 particleCrash.transform.position = contact.point;
                 // Hides the effect after 0.2 s. Overlapping coroutines may hide an effect started
                 // later.
-                StartCoroutine(serParticleFalse());
+                StartCoroutine(setParticleFalse());
             }
         }
     }
 
-    void OnCollisionEnter(Collision collider)
+    void OnCollisionEnter(Collision collision)
     {
         
 
-        if (collider.collider.tag == "coliderBot")
+        if (collision.collider.tag == "coliderBot")
         {
-            Vector3 localTarget = transform.InverseTransformPoint(collider.transform.position);
+            Vector3 localTarget = transform.InverseTransformPoint(collision.transform.position);
 
             bool enfrente = false;
             if (localTarget.z > 0.2f)
@@ -122,21 +122,21 @@ public class coliderBorde : MonoBehaviour {
             
         }
 
-        if (collider.collider.tag == "bordeDer" || collider.collider.tag == "bordeIzq" || collider.collider.tag == "coliderBot")
+        if (collision.collider.tag == "bordeDer" || collision.collider.tag == "bordeIzq" || collision.collider.tag == "coliderBot")
         {
             if (soundManager.PlayCrash())
             {
                 particleCrash.SetActive(true);
 
-                ContactPoint contact = collider.contacts[0];
+                ContactPoint contact = collision.contacts[0];
 
                 particleCrash.transform.position = contact.point;
-                StartCoroutine(serParticleFalse());
+                StartCoroutine(setParticleFalse());
             }
         }
     }
 
-    IEnumerator serParticleFalse()
+    IEnumerator setParticleFalse()
     {
         yield return new WaitForSeconds(0.2f);
 

@@ -323,7 +323,7 @@ public class fendeNiaAPI : MonoBehaviour {
 			
 			// Passing false shows the sign-in UI; its callback is not SignInCallback, so this
 			// cannot loop.
-			PlayGamesPlatform.Instance.Authenticate((bool sccss)=>{log("PLAY GAMES: Sign-in 2 failed."); }, false);
+			PlayGamesPlatform.Instance.Authenticate((bool retrySuccess)=>{log("PLAY GAMES: Sign-in 2 failed."); }, false);
 		}
 	}
 	

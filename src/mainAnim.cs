@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 public class mainAnim : MonoBehaviour {
 
-    private bool flag;
+    private bool enEspera;
 
     public ParticleSystem PS;
 
@@ -17,7 +17,7 @@ public class mainAnim : MonoBehaviour {
     // Use this for initialization
     void Start () {
         soundOff = false;
-        flag = false;
+        enEspera = false;
         fadeDown = false;
         // Slows the whole scene, so the 4 s wait lasts about 5.7 s in real time.
         Time.timeScale = 0.7f;
@@ -25,10 +25,10 @@ public class mainAnim : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if (!GetComponent<Animation>().isPlaying && !flag)
+        if (!GetComponent<Animation>().isPlaying && !enEspera)
         {
-            // flag stops Update starting a new coroutine every frame during the wait.
-            flag = true;
+            // enEspera stops Update starting a new coroutine every frame during the wait.
+            enEspera = true;
             PS.enableEmission = false;
             StartCoroutine(nextAuto());
         }
@@ -54,7 +54,7 @@ public class mainAnim : MonoBehaviour {
         }
 
         fadeDown = false;
-        flag = false;
+        enEspera = false;
     }
 
     void OnTriggerEnter(Collider c)

@@ -33,7 +33,7 @@ public class mainControl : MonoBehaviour {
 
 	public Text fecha;
 	public Text dificultad;
-	string [] pstasFecha = new string[6];
+	string [] pistasNombre = new string[6];
 	string [] pistasDificultad = new string[6];
 	int [] pistasCost = new int[6];
 	public RectTransform selectWorld_next;
@@ -154,27 +154,27 @@ public class mainControl : MonoBehaviour {
 		selectWorld_coinsEntel.text = staticVars.coins.ToString();
 		
 		
-		pstasFecha[0] = "Yadena City";
+		pistasNombre[0] = "Yadena City";
 		pistasDificultad[0] = "EASY";
 		pistasCost[0] = 0;
 		
-		pstasFecha[1] = " Faraway Passage";
+		pistasNombre[1] = " Faraway Passage";
 		pistasDificultad[1] = "EASY";
 		pistasCost[1] = 100;
 		
-		pstasFecha[2] = "Frostbite Desert";
+		pistasNombre[2] = "Frostbite Desert";
 		pistasDificultad[2] = "MEDIUM";
 		pistasCost[2] = 150;
 		
-		pstasFecha[3] = "Giant Wilds";
+		pistasNombre[3] = "Giant Wilds";
 		pistasDificultad[3] = "MEDIUM";
 		pistasCost[3] = 200;
 		
-		pstasFecha[4] = "Pharaoh's highway";
+		pistasNombre[4] = "Pharaoh's highway";
 		pistasDificultad[4] = "HARD";
 		pistasCost[4] = 250;
 		
-		pstasFecha[5] = "Weeping Ice Fields";
+		pistasNombre[5] = "Weeping Ice Fields";
 		pistasDificultad[5] = "HARD";
 		pistasCost[5] = 300;
 		
@@ -229,7 +229,7 @@ public class mainControl : MonoBehaviour {
 		
 		pistas[pistaSelected-1].localScale = new Vector3(1.05f, 1.05f, 1.05f);
 		
-		fecha.text = pstasFecha[pistaSelected-1];
+		fecha.text = pistasNombre[pistaSelected-1];
 		dificultad.text = pistasDificultad[pistaSelected-1];
 		
 		// For an owned track only Next is shown. For a locked one Buy appears only when the coins

@@ -28,22 +28,22 @@ public class mataAuto : MonoBehaviour {
 			if(control.lap == META.vueltas){
 				Vector3 relativePos = transform.InverseTransformPoint(collider.transform.position);
 
-				bool tf = true;
+				bool adelante = true;
 				
 				// Within ±0.1 of the z axis the exit counts as ahead.
 				if (relativePos.z > 0.1f){
-					tf = true;
+					adelante = true;
 				}
 				else if (relativePos.z < -0.1f){
-					tf = false;
+					adelante = false;
 				}
 				
-				if(pasado == false && tf == true){
+				if(pasado == false && adelante == true){
 					pasado = true;
 					staticVars.posCar--;
 					position.text = staticVars.posCar.ToString();
 				}
-				else if(pasado == true && tf == false){
+				else if(pasado == true && adelante == false){
 					pasado = false;
 					staticVars.posCar++;
 					position.text = staticVars.posCar.ToString();

@@ -11,7 +11,7 @@ public class meta : MonoBehaviour {
 	
 	Text timeText;
 	Text SpeedText;
-	float Time;
+	float tiempo;
 	float rndTime;
 	
 	public string nombreNivel = "";
@@ -49,11 +49,11 @@ public class meta : MonoBehaviour {
 			vel1 = 8;
 		
 		if(!staticVars.inicioCarrera){
-			Time+=staticVars.deltaTime;
+			tiempo+=staticVars.deltaTime;
 			
 			// The text is rebuilt only when the whole second changes; 125 seconds shows "02'05".
-			if(rndTime != Mathf.Floor(Time)){
-				rndTime = Mathf.Floor(Time);
+			if(rndTime != Mathf.Floor(tiempo)){
+				rndTime = Mathf.Floor(tiempo);
 				float min = (int)(rndTime / 60f);
 				float seg = rndTime % 60f;
 				

@@ -207,7 +207,7 @@ public class siguePath : MonoBehaviour {
 	}
 
     void LateUpdate() {
-		ajustarCamara();	
+		ajustarRotacion();	
         if (staticVars.idAuto == staticVars.totalAutos) {
 			
 			waitForUpdate();
@@ -375,7 +375,7 @@ public class siguePath : MonoBehaviour {
 		enMuerte = 0;
 	}
 
-	void ajustarCamara(){
+	void ajustarRotacion(){
 		if(!muerto && !enChoque){
 			if(enMuerte == -1){
 				Debug.Log("entre aqui po!!");

@@ -20,7 +20,7 @@ public static partial class staticVars
     public static GoSpline path;
     public static float distanciaIni;
     public static float distanciaFin;
-	public static bool deneterColiderLimite;
+	public static bool detenerColiderLimite;
 	public static AudioListener audioGame;
 	public static float score;
 	public static float tiempoTotalPista;
@@ -214,7 +214,7 @@ public static partial class staticVars
 
 		distanciaIni = 0;
 		distanciaFin = 0;
-		deneterColiderLimite = false;
+		detenerColiderLimite = false;
 		porcentajeActual = 0;
 		// Zero marks a wall collision, so a reset leaves the car in the wall-collision type until
 		// something sets another value.
