@@ -21,11 +21,11 @@ public class mainControl : MonoBehaviour {
 	public Text selectCar_coinsEntel;
 	public RectTransform selectCar_next;
 	public RectTransform selectCar_buy;
-	string [] carsAutomovil = new string[6];
-	int [] carsVelocidad = new int[6];
-	int [] carsAceleracion = new int[6];
-	int [] carsManejo = new int[6];
-	int [] carsCost = new int[6];
+	string [] carsAutomovil = new string[staticVars.numAutos];
+	int [] carsVelocidad = new int[staticVars.numAutos];
+	int [] carsAceleracion = new int[staticVars.numAutos];
+	int [] carsManejo = new int[staticVars.numAutos];
+	int [] carsCost = new int[staticVars.numAutos];
 	
 	public Canvas canvas_SelectWorld;
 	public RectTransform [] pistas;
@@ -33,9 +33,9 @@ public class mainControl : MonoBehaviour {
 
 	public Text fecha;
 	public Text dificultad;
-	string [] pistasNombre = new string[6];
-	string [] pistasDificultad = new string[6];
-	int [] pistasCost = new int[6];
+	string [] pistasNombre = new string[staticVars.totalTracks];
+	string [] pistasDificultad = new string[staticVars.totalTracks];
+	int [] pistasCost = new int[staticVars.totalTracks];
 	public RectTransform selectWorld_next;
 	public RectTransform selectWorld_buy;
 	int pistaSelected;
@@ -181,7 +181,7 @@ public class mainControl : MonoBehaviour {
 		// Picks the last track whose cost the coins cover, whether or not it is owned. This
 		// overrides the saved currentLevel. With costs 0, 100, 150, 200, and 160 coins,
 		// pistaSelected becomes 3.
-		for(int i=0; i<cars.Length; i++){
+		for(int i=0; i<pistas.Length; i++){
 			if(staticVars.coins >= pistasCost[i]){
 				pistaSelected = i+1;
 			}

@@ -98,7 +98,7 @@ public class siguePath : MonoBehaviour {
 		carriles[3] = -4.5f;
 		// Random.Range with int arguments excludes the upper bound, so carril is 0 to 3, a valid
 		// index into carriles.
-		carril = Random.Range(0,4);
+		carril = Random.Range(0,carriles.Length);
 		carroseriaPivote.localPosition = new Vector3(carriles[carril],carroseriaPivote.localPosition.y, carroseriaPivote.localPosition.z);
         muerto = false;
         staticVars.muerteAutos[idAuto] = muerto;
