@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 13 to 24: the race.</summary>
+/// <summary>The race.</summary>
 public class carreraTests {
 
 	static float adelante(Transform t, Vector3 desde) { return Vector3.Dot(t.position - desde, t.rotation * new Vector3(0, 0, 1)); }
@@ -11,7 +11,7 @@ public class carreraTests {
 	static AudioSource sonido(string nombre) { return juego.en<AudioSource>(nombre); }
 
 	[Fact]
-	public void job13_stage_places_the_car_at_the_start_and_loads_the_hud() {
+	public void stage_places_the_car_at_the_start_and_loads_the_hud() {
 		// On every level the car starts along the track, from its point 1 to its point 2.
 		for (int nivel = 1; nivel <= 6; nivel++) {
 			juego.menu();
@@ -34,7 +34,7 @@ public class carreraTests {
 	}
 
 	[Fact]
-	public void job14_countdown_then_the_race_starts() {
+	public void countdown_then_the_race_starts() {
 		juego.menu();
 		juego.click("mainControl selectPista_next");
 		juego.hasta(() => GameObject.Find("S0") != null);
@@ -67,7 +67,7 @@ public class carreraTests {
 	}
 
 	[Fact]
-	public void job15_driving_throttle_steering_drift_brake_and_camera() {
+	public void driving_throttle_steering_drift_brake_and_camera() {
 		CarControl car = juego.carrera();
 		Vector3 inicio = car.transform.position;
 		float rueda = car.wheelFL.transform.localRotation.eulerAngles.x;
@@ -115,7 +115,7 @@ public class carreraTests {
 	}
 
 	[Fact]
-	public void job16_touch_buttons_steer_and_brake() {
+	public void touch_buttons_steer_and_brake() {
 		CarControl car = juego.carrera();
 		juego.espera(2);
 		float rumbo = car.transform.rotation.eulerAngles.y;
@@ -142,7 +142,7 @@ public class carreraTests {
 	}
 
 	[Fact]
-	public void job17_wall_crash_slows_the_car_with_sound_sparks_and_a_shake() {
+	public void wall_crash_slows_the_car_with_sound_sparks_and_a_shake() {
 		CarControl car = juego.carrera();
 		juego.espera(6);
 		ShakeCamera shake = juego.uno<ShakeCamera>();
@@ -176,7 +176,7 @@ public class carreraTests {
 	}
 
 	[Fact]
-	public void job18_engine_pitch_follows_speed_and_gear_and_fades_after_the_finish() {
+	public void engine_pitch_follows_speed_and_gear_and_fades_after_the_finish() {
 		CarControl car = juego.carrera(false);
 		AudioSource motor = sonido("MainEngine");
 		Assert.True(motor.isPlaying);
@@ -198,7 +198,7 @@ public class carreraTests {
 	}
 
 	[Fact]
-	public void job19_rivals_spawn_apart_and_follow_the_track_once_the_race_starts() {
+	public void rivals_spawn_apart_and_follow_the_track_once_the_race_starts() {
 		juego.carrera(false);
 		juego.espera(1);
 		siguePath[] rivales = ejemplo.vivos<siguePath>().ToArray();
@@ -221,7 +221,7 @@ public class carreraTests {
 	}
 
 	[Fact]
-	public void job20_passing_a_rival_lowers_the_position_and_being_passed_raises_it() {
+	public void passing_a_rival_lowers_the_position_and_being_passed_raises_it() {
 		juego.carrera(false);
 		juego.espera(1);
 		Transform paso = ejemplo.vivos<mataAuto>().First().transform;
@@ -244,7 +244,7 @@ public class carreraTests {
 	}
 
 	[Fact]
-	public void job21_hud_speed_time_laps_and_the_finish() {
+	public void hud_speed_time_laps_and_the_finish() {
 		CarControl car = juego.carrera();
 		juego.espera(2);
 		int vel = (int)Mathf.Floor(car.velActual * 4.87f);
@@ -271,7 +271,7 @@ public class carreraTests {
 	}
 
 	[Fact]
-	public void job22_stage_clear_coins_score_retry_and_next() {
+	public void stage_clear_coins_score_retry_and_next() {
 		juego.carrera();
 		juego.cruzaMeta();
 		juego.cruzaMeta();
@@ -306,7 +306,7 @@ public class carreraTests {
 	}
 
 	[Fact]
-	public void job23_pause_continue_mute_restart_and_menu() {
+	public void pause_continue_mute_restart_and_menu() {
 		CarControl car = juego.carrera();
 		juego.tecla(KeyCode.Escape, true);
 		juego.cuadro();
@@ -344,7 +344,7 @@ public class carreraTests {
 	}
 
 	[Fact]
-	public void job24_ambient_particles_follow_the_camera() {
+	public void ambient_particles_follow_the_camera() {
 		CarControl car = juego.carrera();
 		Transform p = juego.uno<AnclaParticulas>().transform;
 		Assert.Same(car.cameraAmbiente.transform, p.parent);

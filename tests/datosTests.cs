@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 28 and 29: track data and splines.</summary>
+/// <summary>Track data and splines.</summary>
 public class datosTests {
 
 	static float cercania(GoSpline path, Vector3 punto) {
@@ -12,7 +12,7 @@ public class datosTests {
 	}
 
 	[Fact]
-	public void job28_track_data_and_helpers() {
+	public void track_data_and_helpers() {
 		staticVars.iniciaVars();
 		Assert.Equal(new float[] { 4620, 4620, 4180, 4180, 6960, 6960, 4620, 6940 }, staticVars.largoPistas);
 		Assert.Equal(2, staticVars.conduccionVal);
@@ -53,7 +53,7 @@ public class datosTests {
 	}
 
 	[Fact]
-	public void job29_splines_through_their_nodes_at_even_speed() {
+	public void splines_through_their_nodes_at_even_speed() {
 		Vector3 a = new Vector3(0, 0, 0), b = new Vector3(1, 0, 0), c = new Vector3(2, 0, 0), d = new Vector3(10, 0, 0);
 		GoSpline cuadratica = new GoSpline(new[] { a, new Vector3(5, 5, 0), d });
 		cuadratica.buildPath();

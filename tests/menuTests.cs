@@ -3,11 +3,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 1 to 12: the start and the menu.</summary>
+/// <summary>The start and the menu.</summary>
 public class menuTests {
 
 	[Fact]
-	public void job01_start_opens_the_menu_after_two_seconds_on_car_1() {
+	public void start_opens_the_menu_after_two_seconds_on_car_1() {
 		juego.arranca();
 		juego.espera(1.8f);
 		Assert.Null(GameObject.Find("canvas_Main"));
@@ -21,7 +21,7 @@ public class menuTests {
 	}
 
 	[Fact]
-	public void job02_menu_shows_coins_saved_car_and_the_track_the_coins_reach() {
+	public void menu_shows_coins_saved_car_and_the_track_the_coins_reach() {
 		juego.menu("coins=160", "carSelected=2");
 		Assert.True(juego.visible("canvas_Main"));
 		Assert.Equal("160", juego.texto("selectCar_coinsEntel"));
@@ -34,7 +34,7 @@ public class menuTests {
 	}
 
 	[Fact]
-	public void job03_mute_and_unmute() {
+	public void mute_and_unmute() {
 		juego.menu();
 		juego.click("mainControl muteUnmute");
 		Assert.Equal(0, AudioListener.volume);
@@ -46,7 +46,7 @@ public class menuTests {
 	}
 
 	[Fact]
-	public void job04_play_opens_car_selection_and_back_returns() {
+	public void play_opens_car_selection_and_back_returns() {
 		mainControl m = juego.menu();
 		juego.click("mainControl main_Play");
 		Assert.True(juego.visible("canvas_SelectCar"));
@@ -62,7 +62,7 @@ public class menuTests {
 	}
 
 	[Fact]
-	public void job05_choosing_a_car_shows_its_data_price_and_buttons() {
+	public void choosing_a_car_shows_its_data_price_and_buttons() {
 		mainControl m = juego.menu("coins=250");
 		juego.click("mainControl selectCar 3");
 		Assert.Equal("Wildfire ZX", juego.texto("carNombre"));
@@ -80,7 +80,7 @@ public class menuTests {
 	}
 
 	[Fact]
-	public void job06_buying_a_car_takes_its_price_and_saves_it() {
+	public void buying_a_car_takes_its_price_and_saves_it() {
 		mainControl m = juego.menu("coins=250");
 		juego.click("mainControl selectCar 3");
 		juego.click("mainControl selectCar_Buy");
@@ -94,7 +94,7 @@ public class menuTests {
 	}
 
 	[Fact]
-	public void job07_track_selection_and_the_highlight_filling() {
+	public void track_selection_and_the_highlight_filling() {
 		mainControl m = juego.menu();
 		juego.click("mainControl main_Play");
 		juego.click("mainControl selectCar_Next");
@@ -119,7 +119,7 @@ public class menuTests {
 	}
 
 	[Fact]
-	public void job08_buying_a_track_takes_its_price_and_saves_it() {
+	public void buying_a_track_takes_its_price_and_saves_it() {
 		mainControl m = juego.menu("coins=120");
 		juego.click("mainControl selectPista 2");
 		Assert.True(m.selectWorld_buy.GetComponent<Button>().enabled);
@@ -132,7 +132,7 @@ public class menuTests {
 	}
 
 	[Fact]
-	public void job09_starting_the_race_loads_the_stage() {
+	public void starting_the_race_loads_the_stage() {
 		juego.menu("track1=1");
 		juego.click("mainControl selectPista 2");
 		juego.click("mainControl selectPista_next");
@@ -148,7 +148,7 @@ public class menuTests {
 	}
 
 	[Fact]
-	public void job10_menu_car_plays_again_four_seconds_after_its_run() {
+	public void menu_car_plays_again_four_seconds_after_its_run() {
 		mainControl m = juego.menu();
 		mainAnim a = m.scriptAnim;
 		Animation anim = a.GetComponent<Animation>();
@@ -170,7 +170,7 @@ public class menuTests {
 	}
 
 	[Fact]
-	public void job11_social_and_shop_buttons_in_the_menu() {
+	public void social_and_shop_buttons_in_the_menu() {
 		juego.menu();
 		juego.click("mainControl likeFB");
 		Assert.Contains("OpenURL: fb://page/fendenia\nOpenURL: https://www.facebook.com/fendenia", juego.log.Replace("\r", ""));
@@ -190,7 +190,7 @@ public class menuTests {
 	}
 
 	[Fact]
-	public void job12_coins_and_purchases_survive_a_restart() {
+	public void coins_and_purchases_survive_a_restart() {
 		string prefs = Path.GetTempFileName();
 		juego.arranca(prefs, "coins=150");
 		juego.espera(2.5f);

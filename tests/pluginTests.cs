@@ -5,13 +5,13 @@ using Prime31;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 25 to 27: fendeNiaAPI with the ad, billing and sign-in stand-ins.</summary>
+/// <summary>fendeNiaAPI with the ad, billing and sign-in stand-ins.</summary>
 public class pluginTests {
 
 	static int veces(string texto) { return Regex.Matches(juego.log, Regex.Escape(texto)).Count; }
 
 	[Fact]
-	public void job25_cross_promotion_once_game_over_interstitial_and_rewarded_video() {
+	public void cross_promotion_once_game_over_interstitial_and_rewarded_video() {
 		juego.menu();
 		juego.hasta(() => juego.log.Contains("on  Rewarded Video cached: Default"));
 		Assert.Contains("adPlayableEvent", juego.log);
@@ -38,7 +38,7 @@ public class pluginTests {
 	}
 
 	[Fact]
-	public void job26_billing_supported_purchase_refused_and_when_to_hide_the_button() {
+	public void billing_supported_purchase_refused_and_when_to_hide_the_button() {
 		juego.menu();
 		Assert.True(fendeNiaAPI.instance.mustHideInapp());
 		juego.hasta(() => juego.log.Contains("GOOGLE IAB: queryInventorySucceededEvent. total purchases: 0, total skus: 1"));
@@ -61,7 +61,7 @@ public class pluginTests {
 	}
 
 	[Fact]
-	public void job27_sign_in_retry_leaderboard_and_score() {
+	public void sign_in_retry_leaderboard_and_score() {
 		PlayGamesPlatform.signedInBefore = false;
 		juego.menu();
 		fendeNiaAPI.instance.showHighscores();
