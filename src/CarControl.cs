@@ -787,7 +787,7 @@ public class CarControl : MonoBehaviour {
         else if (anguloRuedaActual <= -totalMov * 4) {
             ruedaDelanteLeft.transform.Rotate(0, 0, -totalMov * 4);
             ruedaDelanteRight.transform.Rotate(0, 0, -totalMov * 4);
-            anguloRuedaActual -= -totalMov * 4;
+            anguloRuedaActual += totalMov * 4;
         }
     }
 }
